@@ -19,6 +19,11 @@ public static class Host
 	{
 		Scenes.Register();
 		Engine.LoadScene("Splash");
+		Commands(input);
+	}
+
+	public static void Commands(TextReader input)
+	{
 		string line;
 		while (!Engine.quit && (line = input.ReadLine()) != null)
 		{
@@ -71,7 +76,11 @@ public static class Host
 		int count = w.Length - i - 1;
 		MethodInfo m = c.GetType().GetMethods().First(k => k.Name == member[1] && k.GetParameters().Length == count);
 		object[] args = m.GetParameters().Select(p => Value(w[i + 1], p.ParameterType)).ToArray();
-		try { m.Invoke(m.IsStatic ? null : c, args); }
+		try
+		{
+			object result = m.Invoke(m.IsStatic ? null : c, args);
+			if (result != null) Console.WriteLine(result);
+		}
 		catch (TargetInvocationException e) { Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
 	}
 

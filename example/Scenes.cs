@@ -208,10 +208,10 @@ public static class Scenes
 		// tutorial
 		GameTutorial tutorial = C<GameTutorial>(O("Tutorial", tutorialUI));
 		tutorial.player = player;
-		tutorial.UserTutorial = Many("TutorialStep", 5, tutorialUI, false, i => Vector3.zero);
+		tutorial.UserTutorial = Enumerable.Range(0, 5).Select(i => O("TutorialStep" + i, tutorialUI, false)).ToArray();
 		tutorial.UserTutorial[0].SetActive(true);
 		foreach (GameObject step in tutorial.UserTutorial) C<Animator>(step);
-		tutorial.UserTutorialText = Many("TutorialText", 5, tutorialUI, false, i => Vector3.zero);
+		tutorial.UserTutorialText = Enumerable.Range(0, 5).Select(i => O("TutorialText" + i, tutorialUI, false)).ToArray();
 		GameObject tutorialSpider = Button("TutorialSpiderButton", tutorialUI, false);
 		GameObject spiderText = O("SpiderText", tutorialUI, false);
 		GameObject tutorialFly = Button("TutorialFlyButton", tutorialUI);
