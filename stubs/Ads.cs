@@ -52,10 +52,7 @@ namespace GoogleMobileAds.Api
 
 	public enum AdPosition { Top, Bottom }
 
-	public class AdFailedToLoadEventArgs : EventArgs
-	{
-		public string Message;
-	}
+	public class AdFailedToLoadEventArgs : EventArgs { }
 
 	public class InterstitialAd
 	{
@@ -75,7 +72,7 @@ namespace GoogleMobileAds.Api
 			else
 			{
 				Console.WriteLine("AdMob: no interstitial to load");
-				if (OnAdFailedToLoad != null) OnAdFailedToLoad(this, new AdFailedToLoadEventArgs { Message = "No fill" });
+				if (OnAdFailedToLoad != null) OnAdFailedToLoad(this, new AdFailedToLoadEventArgs());
 			}
 		}
 
