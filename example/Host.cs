@@ -74,7 +74,7 @@ public static class Host
 		string[] member = w[i].Split('.');
 		Component c = Part(i == 2 ? Find(w[1]) : null, member[0]);
 		int count = w.Length - i - 1;
-		MethodInfo m = c.GetType().GetMethods().First(k => k.Name == member[1] && k.GetParameters().Length == count);
+		MethodInfo m = c.GetType().GetMethods().FirstOrDefault(k => k.Name == member[1] && k.GetParameters().Length == count) ?? throw new ArgumentException("no method " + w[i]);
 		object[] args = m.GetParameters().Select(p => Value(w[i + 1], p.ParameterType)).ToArray();
 		try
 		{
