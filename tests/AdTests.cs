@@ -26,8 +26,8 @@ public class AdTests
 	{
 		typeof(AdInitializer).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		string output = Run("scene MainMenu\nwait 0.1\nscene MainMenu\nwait 0.1");
-		Assert.Single(Lines(output, "Unity Ads: initialized YOUR_UNITY_ADS_GAME_ID"));
-		Assert.Single(Lines(output, "AdMob: banner loaded"));
+		Assert.Single(output.Split('\n'), l => l == "Unity Ads: initialized YOUR_UNITY_ADS_GAME_ID");
+		Assert.Single(output.Split('\n'), l => l == "AdMob: banner loaded");
 		Assert.True(Chartboost.hasInterstitial(CBLocation.Default));
 		More("call AdInitializer.HideBannerViewNonStatic");
 		Assert.False(AdInitializer.bannerView.visible);
@@ -124,10 +124,5 @@ public class AdTests
 		Assert.Contains("Chartboost: showing more apps", output);
 		Assert.Contains("\n1.0\n", output);
 		Assert.Contains(PELSALIASettings.getNAME(), output);
-	}
-
-	static IEnumerable<string> Lines(string output, string line)
-	{
-		foreach (string l in output.Split('\n')) if (l == line) yield return l;
 	}
 }
