@@ -99,7 +99,7 @@ public class GameController : MonoBehaviour
 
 		// Only advances when playing the furthest unlocked level, so replaying an earlier level
 		// does not skip ahead.
-		if (CurrentMission <= getUnlockedMissions() && CurrentLevel <= getUnlockedLevels())
+		if (CurrentMission <= getUnlockedMissions() && CurrentLevel == getUnlockedLevels())
 		{
 
 			// Level 10 is the last; from there nothing is unlocked or saved.

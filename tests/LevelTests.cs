@@ -139,6 +139,18 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void ReplayingAnEarlierLevelKeepsTheFurthestProgress()
+	{
+		Run("scene MainMenu");
+		PlayerPrefs.SetString("GameMissions", "1_5");
+		More("call LevelSelection.LevelSelect 2\nwait 0.2\ncall InGameUiClicks.NextLevel\nwait 0.2");
+		Assert.Equal("1_5", PlayerPrefs.GetString("GameMissions"));
+		More("scene MainMenu\nwait 0.1\ncall LevelSelection.LevelSelect 5\nwait 0.2\ncall InGameUiClicks.NextLevel\nwait 0.2");
+		Assert.Equal("1_6", PlayerPrefs.GetString("GameMissions"));
+		Assert.True(Active("Level6"));
+	}
+
+	[Fact]
 	public void UnlockStopsAtLevelTen()
 	{
 		Run("scene MainMenu");
