@@ -145,7 +145,7 @@ public class LevelTests
 		PlayerPrefs.SetString("GameMissions", "1_5");
 		More("call LevelSelection.LevelSelect 2\nwait 0.2\ncall InGameUiClicks.NextLevel\nwait 0.2");
 		Assert.Equal("1_5", PlayerPrefs.GetString("GameMissions"));
-		More("scene MainMenu\nwait 0.1\ncall LevelSelection.LevelSelect 5\nwait 0.2\ncall InGameUiClicks.NextLevel\nwait 0.2");
+		More(Level(5) + "call InGameUiClicks.NextLevel\nwait 0.2");
 		Assert.Equal("1_6", PlayerPrefs.GetString("GameMissions"));
 		Assert.True(Active("Level6"));
 	}
