@@ -40,11 +40,16 @@ public class AdInitializer : MonoBehaviour
 
 
     /// <summary>
-    /// Builds a new interstitial on every call and shows it as soon as it loads. The handlers are
-    /// attached before LoadAd, so no load or failure event is raised without them.
+    /// Destroys the previous interstitial, builds a new one on every call and shows it as soon as
+    /// it loads. The handlers are attached before LoadAd, so no load or failure event is raised
+    /// without them.
     /// </summary>
     public void CreateAndLoadInterstitial()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(this.adUnitIdIntestetial);
 
         // The closed ad is destroyed, and the next request builds a fresh one.
@@ -70,7 +75,7 @@ public class AdInitializer : MonoBehaviour
 	/// Runs on interstitial dismiss and click, and re-caches at the same location so the next show
 	/// has an ad ready.
 	/// </summary>
-	private void CacheChartboost(CBLocation location)
+	private static void CacheChartboost(CBLocation location)
 	{
 		print("I am Caching Chartboost");
 		Chartboost.cacheInterstitial(location);
@@ -89,8 +94,10 @@ public class AdInitializer : MonoBehaviour
             Chartboost.cacheMoreApps(CBLocation.Default);
             Chartboost.cacheInPlay(CBLocation.Default);
             Chartboost.cacheInterstitial(CBLocation.Default);
-		// These static events are subscribed on every Start, because InitializeIds runs before the
-		// initialized check.
+		// InitializeIds runs on every Start, before the initialized check, so the static handler is
+		// removed before it is added and stays subscribed once.
+		Chartboost.didDismissInterstitial-=CacheChartboost;
+		Chartboost.didClickInterstitial-=CacheChartboost;
 		Chartboost.didDismissInterstitial+=CacheChartboost;
 		Chartboost.didClickInterstitial+=CacheChartboost;
 		//Read Unity Ads

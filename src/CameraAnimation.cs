@@ -37,9 +37,9 @@ public class CameraAnimation : MonoBehaviour
 			// starts with.
 			transform.position = Vector3.Lerp(pos1, pos2, time/8);
 
-			// Exact equality only holds once Lerp clamps at t >= 1, which then hands control to
-			// the main camera and shows the brief.
-			if(transform.position.Equals(pos2))
+			// == allows for float rounding, so the check passes once Lerp clamps at t >= 1, which
+			// then hands control to the main camera and shows the brief.
+			if(transform.position == pos2)
 			{
 				gameObject.SetActive(false);
 				mainCamera.gameObject.SetActive(true);

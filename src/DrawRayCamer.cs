@@ -60,8 +60,7 @@ public class DrawRayCamer : MonoBehaviour
             layerMask = ~layerMask;
             // Viewport (0.5, 0.5) is the screen centre, where the crosshair sits.
             Ray ray = camera1.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
-            // On a miss, hit keeps its last value. SpanCube and the pull then use that earlier
-            // point, or the default zero point if nothing was ever hit.
+            // On a miss, hit is cleared, and SpanCube does nothing until the aim hits something.
             if (Physics.Raycast(ray, out hit, 500, layerMask))
             {
                 Transform objecthit = hit.transform;
@@ -102,6 +101,10 @@ public class DrawRayCamer : MonoBehaviour
     }
     public void SpanCube()
     {
+        if (hit.transform == null)
+        {
+            return;
+        }
         gameTutorial.UserTutorialText[1].SetActive(false);
         isAiming = false;
         crosshair.Aiming(false);

@@ -136,6 +136,11 @@ public class DrawRayFromCam : MonoBehaviour
 
 	public void SpanCube()
 	{
+		// With nothing under the crosshair there is no point to swing to, so aiming goes on.
+		if(hit.transform == null)
+		{
+			return;
+		}
 		isAiming = false;
 		crosshair.Aiming(false);
 		Aim.SetActive(false);

@@ -87,8 +87,9 @@ public class SpiderMovement : MonoBehaviour
         _startPosition = Player.transform.position;
         Player.GetComponent<Animator>().SetTrigger("Onground");
         
-        // Physics is turned on during the hop; FixedUpdate sets the position directly each step,
-        // so the body falls only when no hop is running.
+        // Physics is turned on during the hop; FixedUpdate sets the position directly each step
+        // and clears the velocity gravity built up on arrival, so the body falls only when no hop
+        // is running.
         Player.GetComponent<Rigidbody>().useGravity = true;
         Player.GetComponent<Rigidbody>().isKinematic = false;
         // Every target is placed 10 units above its waypoint and takes on the waypoint's rotation.
@@ -370,6 +371,7 @@ public class SpiderMovement : MonoBehaviour
             {
                 
                 _isLerping = false;
+                Player.GetComponent<Rigidbody>().velocity = Vector3.zero;
                  // Buttons become usable again one second after arrival.
                  Invoke("FlyButtonActive", 1);
                 

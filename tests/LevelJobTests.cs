@@ -138,6 +138,11 @@ public class LevelJobTests
 		Assert.True(Get<Rigidbody>("Player").useGravity);
 		Assert.True(Get<Image>("JoystickOut").enabled);
 		Assert.True(Get<AutoCam>("MainCamera").enabled);
+
+		string output = More("call AimCrossHair.Aiming true\nset RayCamera Transform.eulerAngles -90,0,0\nwait 0.1\ncall DrawRayFromCam.SpanCube\nwait 6.2");
+		Assert.DoesNotContain("Exception", output);
+		Assert.Equal(new Vector3(0, 0, -4), Engine.Find("Player").transform.position);
+		Assert.True(Get<Camera>("RayCamera").enabled);
 	}
 
 	[Fact]

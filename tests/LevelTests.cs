@@ -49,6 +49,10 @@ public class LevelTests
 		Assert.True(Active("MainCamera"));
 		Assert.False(Active("FlyCamera"));
 		Assert.True(Active("Brief5"));
+
+		Run("scene MainMenu\ncall LevelSelection.LevelSelect 5\nwait 0.1\nset FlyTo Transform.position 0,0,-10.3\nwait 10.3");
+		Assert.False(Active("FlyCamera"));
+		Assert.True(Active("Brief5"));
 	}
 
 	[Fact]
@@ -104,6 +108,8 @@ public class LevelTests
 		Assert.True(Active("TutorialStep2"));
 		More("call CrosshairScript.Aiming true\nwait 0.1");
 		Assert.True(Get<Camera>("RayCamera").enabled);
+		More("set RayCamera Transform.eulerAngles -90,0,0\nwait 0.1\ncall DrawRayCamer.SpanCube\nwait 6.5\nset RayCamera Transform.eulerAngles 0,0,0\nwait 0.1");
+		Assert.Equal(new Vector3(1000, 0, 0), Engine.Find("Player").transform.position);
 		More("call DrawRayCamer.SpanCube\nwait 6.5");
 		Assert.Equal(new Vector3(0, 10, 49), Engine.Find("Player").transform.position);
 		Assert.True(Get<Rigidbody>("Player").isKinematic);
