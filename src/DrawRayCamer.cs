@@ -63,7 +63,6 @@ public class DrawRayCamer : MonoBehaviour
             // On a miss, hit is cleared, and SpanCube does nothing until the aim hits something.
             if (Physics.Raycast(ray, out hit, 500, layerMask))
             {
-                Transform objecthit = hit.transform;
                 Debug.DrawLine(transform.position, hit.point, Color.cyan);
                 Hitpos = hit.point;
             }
@@ -110,7 +109,7 @@ public class DrawRayCamer : MonoBehaviour
         crosshair.Aiming(false);
         Aim.SetActive(false);
         camera1.GetComponent<Camera>().enabled = false;
-        clone = Instantiate(cube, hit.point, Quaternion.identity) as GameObject;
+        clone = Instantiate(cube, hit.point, Quaternion.identity);
         player.transform.LookAt(clone.transform);
         // Timeline: the pull starts 4 s after the cube spawns. The fade follows 3 s after arrival,
         // and the completion object appears 2 s after that.

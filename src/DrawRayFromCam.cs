@@ -47,7 +47,6 @@ public class DrawRayFromCam : MonoBehaviour
 			//Check to see if this ray hits anything
 			if (Physics.Raycast(rays, out hit, 500f, layerMask))
 			{  
-				Transform objectHit = hit.transform;
 				Debug.DrawLine(transform.position, hit.point, Color.cyan);
 				Hitpos = hit.point;
 			}

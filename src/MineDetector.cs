@@ -46,16 +46,16 @@ public class MineDetector : MonoBehaviour {
 				
 				GetComponent<AudioSource>().enabled=true;
 				GameObject.FindGameObjectWithTag("bomber").GetComponent<Animator>().runtimeAnimatorController=DeathAinm.runtimeAnimatorController;
-				 GameObject dea = Instantiate (deathParticel, gameObject.transform.position, Quaternion.identity) as GameObject;
+				Instantiate (deathParticel, gameObject.transform.position, Quaternion.identity);
 				Invoke("WaitForFail",3);
 			}
 
 			if(rb!=null)
 			rb.AddExplosionForce(power,this.transform.position,radius,3.0f);
 		}
-		GameObject a =Instantiate(prefab, this.transform.position, Quaternion.identity)as GameObject;
+		GameObject blast = Instantiate(prefab, this.transform.position, Quaternion.identity);
 		// The blast effect removes itself after three seconds.
-		Destroy (a, 3f);
+		Destroy (blast, 3f);
 	}
 	void WaitForFail()
 	{
