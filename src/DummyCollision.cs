@@ -35,7 +35,7 @@ public class DummyCollision : MonoBehaviour
 		{
 			// Stopping the player and disabling this collider keeps a second contact from running
 			// the pickup again.
-			coll.gameObject.GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
+			coll.gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
 			gameObject.GetComponent<BoxCollider>().enabled = false;
 			DummyMesh.SetActive(false);
 			GetComponent<bl_MiniMapItem>().DestroyItem(true);
