@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class level7Checker : MonoBehaviour {
     public GameObject[] Civilians;
-    bool isTrue;
+    bool busArrived;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,16 +14,16 @@ public class level7Checker : MonoBehaviour {
 	}
     void OnTriggerEnter(Collider coll)
     {
-        // isTrue limits this to the first "bus" entry: the bus is made kinematic so physics stops
+        // busArrived limits this to the first "bus" entry: the bus is made kinematic so physics stops
         // moving it, and every civilian is shown.
-        if(coll.gameObject.tag=="bus" && !isTrue)
+        if(coll.gameObject.tag=="bus" && !busArrived)
         {
             coll.gameObject.GetComponent<Rigidbody>().isKinematic = true;
             for(int i=0;i<Civilians.Length; i++)
             {
                 Civilians[i].SetActive(true);
             }
-            isTrue = true;
+            busArrived = true;
         }
     }
 }
