@@ -203,7 +203,7 @@ public class GameSceneController : MonoBehaviour
 	
 	}
 
-	void wait()
+	void ShowLevelComplete()
 	{
 		if(GameController.Instance.CurrentLevel == 1)
 		{
@@ -223,7 +223,7 @@ public class GameSceneController : MonoBehaviour
 	IEnumerator WaitForLevelComp()
 	{
 		yield return new WaitForSeconds(5);
-		wait();
+		ShowLevelComplete();
 
 	}
 
